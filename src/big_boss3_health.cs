@@ -1,0 +1,44 @@
+using UnityEngine;
+using Boo.Lang;
+
+public class big_boss3_health : MonoBehaviour {
+
+	public GameObject explosion;
+	private int life;
+
+	public void Start () {
+
+		// Eighty hits at 50 points each add 4000 score before death.
+		life = 80;
+
+	}
+
+	public void Update () {
+	
+	}
+
+	public void OnTriggerEnter (Collider other) {
+		
+		if (other.tag == "bullet" || other.tag == "laser" ) {
+			
+			GameObject ins_expl = (GameObject) Instantiate(explosion, transform.position, transform.rotation);
+			
+			// Only bullets are destroyed on contact; lasers pass through and may hit again.
+			if (other.tag == "bullet") Destroy(other.gameObject);
+			
+			life -= 1;
+			update_score.score += 50;
+		}
+		
+		// Checked on every trigger, so any contact once life is at or below zero ends the boss.
+		if ( life <= 0 ) {
+
+			level.r += 1;
+			big_boss_creator.big_boss_exists = false;
+
+			Destroy(gameObject);
+
+		}
+	}
+
+}
