@@ -26,7 +26,7 @@ public class fire_bullet : MonoBehaviour {
 		
 		//If game is not pause-> shoot bullets from top of character
 		//Shoots when touching the touch panel
-		if(!pause.s)
+		if(!pause.Paused)
 		{
 			// Each finger that lands this frame fires its own volley, so two new touches give two
 			// volleys.

@@ -50,7 +50,7 @@ public class fire_bullets_continuously : MonoBehaviour {
 	public virtual void Update () {
 		
 		//If game is not pause-> fire m bullets from top of character
-		if(!pause.s)
+		if(!pause.Paused)
 		{
 			if(bullet_powerup == 0)
 			{
