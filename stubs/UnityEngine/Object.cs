@@ -32,7 +32,7 @@ namespace UnityEngine {
 		internal readonly List<Component> components = new List<Component>();
 		internal bool started, destroyed;
 		public string tag = "Untagged";
-		public bool activeSelf { get; private set; } = true;
+		internal bool activeSelf = true;
 		public Transform transform { get; }
 
 		public GameObject(string name) : this(name, true) {
