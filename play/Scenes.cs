@@ -27,7 +27,7 @@ public static class Scenes {
 		Make("ship").AddComponent<ship_rotator>();
 		var cube = Make("cube", 0, -2);
 		cube.AddComponent<move_cube>();
-		cube.AddComponent<shoot_bullets>().bullet = Prefab("bullet", "bullet", 0.2f, 0.5f, 0.2f);
+		cube.AddComponent<shoot_bullets>().bullet = Shot("bullet");
 	}
 
 	static void Game() {
@@ -41,9 +41,9 @@ public static class Scenes {
 		pause.back_btn = Art("back");
 		pause.btnstyle = new GUIStyle();
 
-		var bullet = Prefab("bullet", "bullet", 0.2f, 0.5f, 0.2f);
-		var enemy_bullet = Prefab("enemy_bullet", "enemy_bullet", 0.2f, 0.5f, 0.2f);
-		var torpedo = Prefab("torpedo", "enemy_bullet", 0.2f, 0.5f, 0.2f);
+		var bullet = Shot("bullet");
+		var enemy_bullet = Shot("enemy_bullet", "enemy_bullet");
+		var torpedo = Shot("torpedo", "enemy_bullet");
 		torpedo.AddComponent<torpedo>();
 		var explosion = Prefab("explosion");
 		explosion.AddComponent<firework_life>();
@@ -189,7 +189,7 @@ public static class Scenes {
 		return prefab;
 	}
 
-	static GameObject Shot(string name) => Prefab(name, "bullet", 0.2f, 0.5f, 0.2f);
+	static GameObject Shot(string name, string tag = "bullet") => Prefab(name, tag, 0.2f, 0.5f, 0.2f);
 	static GameObject Laser(string name) {
 		var laser = Prefab(name, "laser", 0.3f, 1, 0.3f);
 		laser.AddComponent<laser_start>();
