@@ -17,6 +17,14 @@ public class GameTests {
 		Play.Wait(2);
 	}
 
+	// The score as a run of kills would set it, one step each.
+	static void Reach(params int[] scores) {
+		foreach (var score in scores) {
+			update_score.score = score;
+			Application.Step();
+		}
+	}
+
 	static void LoseAllHearts(create_enemies waves) {
 		while (Application.loadedLevelName == "game" && Time.time < 300) {
 			Hit(waves);
@@ -177,10 +185,7 @@ public class GameTests {
 	public void Job09_a_boss_enters_at_the_score_threshold_fires_and_its_end_raises_the_level_and_restarts_the_waves() {
 		Play.Open("game");
 		Play.Calm();
-		update_score.score = 4950;
-		Application.Step();
-		update_score.score = 5050;
-		Application.Step();
+		Reach(4950, 5050);
 		var boss = Assert.Single(Play.Objects("big_boss1(Clone)")).transform;
 		Play.Wait(3);
 		Assert.Equal(4, boss.position.y, 1);
@@ -200,37 +205,22 @@ public class GameTests {
 	public void The_boss_is_chosen_by_level_stops_the_waves_and_each_one_lengthens_the_score_gap() {
 		Play.Open("game");
 		level.r = 1;
-		foreach (var score in new[] { 4950, 5050 }) {
-			update_score.score = score;
-			Application.Step();
-		}
+		Reach(4950, 5050);
 		Assert.Single(Play.Objects("big_boss2(Clone)"));
 		Assert.Null(GameObject.Find("enemy_creator"));
 		level.r = 2;
-		foreach (var score in new[] { 9950, 10050 }) {
-			update_score.score = score;
-			Application.Step();
-		}
+		Reach(9950, 10050);
 		Assert.Empty(Play.Objects("big_boss3(Clone)"));
-		foreach (var score in new[] { 19950, 20050 }) {
-			update_score.score = score;
-			Application.Step();
-		}
+		Reach(19950, 20050);
 		Assert.Single(Play.Objects("big_boss3(Clone)"));
 	}
 
 	[Fact]
 	public void The_wave_maker_arms_its_big_ship_at_2950_releases_it_at_3000_and_then_starts_no_new_wave() {
 		Play.Open("game");
-		foreach (var score in new[] { 2900, 3000 }) {
-			update_score.score = score;
-			Application.Step();
-		}
+		Reach(2900, 3000);
 		Assert.Empty(Play.Objects("big_ship(Clone)"));
-		foreach (var score in new[] { 2950, 3000 }) {
-			update_score.score = score;
-			Application.Step();
-		}
+		Reach(2950, 3000);
 		Assert.Equal(270, Assert.Single(Play.Objects("big_ship(Clone)")).transform.eulerAngles.x);
 		Play.Wait(4);
 		Assert.Single(Play.Objects("enemy41(Clone)"));
