@@ -51,9 +51,9 @@ static void Print() {
 	Console.WriteLine($"== {Application.loadedLevelName}, time {Time.time:0.00}");
 	foreach (var (kind, texture, r) in GUI.drawn) Console.WriteLine($"{kind} {texture} at {r.x} {r.y}, {r.width} by {r.height}");
 	foreach (var text in UnityEngine.Object.FindObjectsOfType<GUIText>())
-		if (text.enabled) Console.WriteLine($"text {text.name}: {text.text}");
+		if (text.enabled) Console.WriteLine($"text {text.name} (size {text.fontSize}): {text.text}");
 	foreach (var texture in UnityEngine.Object.FindObjectsOfType<GUITexture>())
 		if (texture.enabled) Console.WriteLine($"texture {texture.name}");
 	foreach (var o in UnityEngine.Object.FindObjectsOfType<GameObject>())
-		Console.WriteLine($"object {o.name} at {o.transform.position.x:0.00} {o.transform.position.y:0.00} {o.transform.position.z:0.00}");
+		Console.WriteLine($"object {o.name} at {o.transform.position.x:0.00} {o.transform.position.y:0.00} {o.transform.position.z:0.00}, turned {o.transform.eulerAngles.x:0} {o.transform.eulerAngles.y:0} {o.transform.eulerAngles.z:0}");
 }
