@@ -30,8 +30,9 @@ public class big_boss3_health : MonoBehaviour {
 			update_score.score += 50;
 		}
 		
-		// Checked on every trigger, so any contact once life is at or below zero ends the boss.
-		if ( life <= 0 ) {
+		// Checked on every trigger; the first contact once life is at or below zero ends the boss
+		// and clears big_boss_exists, so later contacts in the same step raise no level.
+		if ( life <= 0 && big_boss_creator.big_boss_exists ) {
 
 			level.r += 1;
 			big_boss_creator.big_boss_exists = false;

@@ -35,7 +35,7 @@ public class big_boss_health : MonoBehaviour {
 			update_score.score = update_score.score + 50;
 		}
 		
-		if(life <= 0)
+		if(life <= 0 && big_boss_creator.big_boss_exists)
 		{
 			big_boss_creator.big_boss_exists = false;
 			// Raising level.r changes the next boss type and its hit points, and lets enemy

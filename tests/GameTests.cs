@@ -193,9 +193,9 @@ public class GameTests {
 		Assert.True(boss.position.x > 1);
 		Assert.NotEmpty(Play.Objects("enemy_bullet(Clone)"));
 		var bullet = Play.The<fire_bullet>().bullet;
-		for (int hit = 0; hit < 20; hit++) Play.Place(bullet, boss.position);
+		for (int hit = 0; hit < 22; hit++) Play.Place(bullet, boss.position);
 		Play.Wait(0.04);
-		Assert.Equal(6050, update_score.score);
+		Assert.Equal(6150, update_score.score);
 		Assert.Equal(1, level.r);
 		Assert.Empty(Play.Objects("big_boss1(Clone)"));
 		Assert.NotNull(GameObject.Find("enemy_creator"));
@@ -206,13 +206,19 @@ public class GameTests {
 		Play.Open("game");
 		level.r = 1;
 		Reach(4950, 5050);
-		Assert.Single(Play.Objects("big_boss2(Clone)"));
+		var boss = Assert.Single(Play.Objects("big_boss2(Clone)")).transform;
 		Assert.Null(GameObject.Find("enemy_creator"));
-		level.r = 2;
+		var bullet = Play.The<fire_bullet>().bullet;
+		for (int hit = 0; hit < 42; hit++) Play.Place(bullet, boss.position);
+		Play.Wait(0.04);
+		Assert.Equal(2, level.r);
 		Reach(9950, 10050);
 		Assert.Empty(Play.Objects("big_boss3(Clone)"));
 		Reach(19950, 20050);
-		Assert.Single(Play.Objects("big_boss3(Clone)"));
+		boss = Assert.Single(Play.Objects("big_boss3(Clone)")).transform;
+		for (int hit = 0; hit < 82; hit++) Play.Place(bullet, boss.position);
+		Play.Wait(0.04);
+		Assert.Equal(3, level.r);
 	}
 
 	[Fact]
