@@ -141,8 +141,6 @@ public class create_enemies : MonoBehaviour {
 	
 	public void CreateEnemy2()
 	{
-		// timer2 is never reset here, so after 5 seconds every later enemy2 wave ends on its first
-		// call.
 		timer2+=Time.deltaTime;
 		// At most one enemy2 per second, in the first half of each second.
 		if((timer2%1>0)&&(timer2%1<0.5)&&create_enemy2_once)
@@ -152,11 +150,15 @@ public class create_enemies : MonoBehaviour {
 			copy.transform.eulerAngles= new Vector3(0,270,270);
 			create_enemy2_once=false;
 		}
-		if((timer2%1>0.5)&&(timer2%2<0.75))
+		if((timer2%1>0.5)&&(timer2%1<0.75))
 			create_enemy2_once=true;
 		
+		// A wave lasts 5 seconds; timer2 starts again for the next one.
 		if(timer2>5)
+		{
 			create_enemy2_flag=false;
+			timer2=0;
+		}
 	}
 	public void CreateEnemy3()
 	{

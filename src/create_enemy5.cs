@@ -23,13 +23,12 @@ public class create_enemy5 : MonoBehaviour
 	public virtual void Update()
 	{
 		timer += Time.deltaTime;
-		// Integer cast: level 0..10 gives gap 1 or 2; from level 11 gap becomes 0 and the modulo
-		// yields NaN, so spawning stops.
-		gap = (int)(2f - 0.1f * level.r);
+		// Integer cast: level 0 gives gap 2 and later levels 1; it never drops below 1.
+		gap = Mathf.Max(1, (int)(2f - 0.1f * level.r));
 		if (timer % gap > 0f && timer % gap < 0.5f && timer_once)
 		{
-			// Integer Range excludes the upper bound, so only indices 1 to Length-2 are picked.
-			index = (int)Mathf.Round(UnityEngine.Random.Range(1, enemy5.Length - 1));
+			// Integer Range excludes the upper bound, so any index 0 to Length-1 is picked.
+			index = (int)Mathf.Round(UnityEngine.Random.Range(0, enemy5.Length));
 			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(enemy5[index], base.transform.position, base.transform.rotation);
 			timer_once = false;
 		}

@@ -1,4 +1,5 @@
 // The jobs of the game scene and the rules that they rest on.
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -23,6 +24,17 @@ public class GameTests {
 			update_score.score = score;
 			Application.Step();
 		}
+	}
+
+	// The objects that come out over the next seconds, gone again or not.
+	static List<GameObject> Released(double seconds) {
+		var seen = new List<GameObject>(Play.Objects());
+		var present = seen.Count;
+		for (var steps = System.Math.Round(seconds / 0.02); steps > 0; steps--) {
+			Application.Step();
+			seen.AddRange(Play.Objects().Except(seen));
+		}
+		return seen.Skip(present).ToList();
 	}
 
 	static void LoseAllHearts(create_enemies waves) {
@@ -137,6 +149,26 @@ public class GameTests {
 		Play.Wait(1);
 		Assert.Equal(-5 + 2 * 1f, Assert.Single(Play.Objects("enemy61(Clone)")).transform.position.x, 0);
 		Assert.Single(Play.Objects("enemy62(Clone)"));
+	}
+
+	[Fact]
+	public void A_later_enemy2_wave_runs_its_five_seconds_as_the_first_did() {
+		Play.Open("game");
+		Play.The<create_enemy5>().enabled = false;
+		Play.Wait(5.5);
+		Assert.InRange(Released(7).Count(o => o.name == "enemy5(Clone)"), 3, 5);
+	}
+
+	[Fact]
+	public void The_fifth_creator_draws_from_its_whole_array_and_goes_on_past_level_ten() {
+		Play.Open("game");
+		var waves = Play.The<create_enemies>();
+		waves.enabled = false;
+		Play.The<create_enemy5>().enemy5 = new[] { waves.enemy3, waves.enemy32 };
+		level.r = 11;
+		var released = Released(24);
+		Assert.Contains(released, o => o.name == "enemy3(Clone)");
+		Assert.Contains(released, o => o.name == "enemy32(Clone)");
 	}
 
 	[Fact]
