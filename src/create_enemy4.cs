@@ -27,7 +27,7 @@ public class create_enemy4 : MonoBehaviour
 		{
 			timer += Time.deltaTime;
 			gap = 10f - 0.5f * level.r;
-			// Spawns in the first second of each period; timer_once stops repeats within that
+			// One roll in the first second of each period; timer_once stops repeats within that
 			// second.
 			if (timer % gap > 0f && timer % gap < 1f && timer_once)
 			{
@@ -35,8 +35,8 @@ public class create_enemy4 : MonoBehaviour
 				{
 					GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(enemy41_left, base.transform.position, base.transform.rotation);
 					GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(enemy42_right, base.transform.position, base.transform.rotation);
-					timer_once = false;
 				}
+				timer_once = false;
 			}
 			else
 			{

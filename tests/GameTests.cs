@@ -146,6 +146,7 @@ public class GameTests {
 	public void Side_pairs_come_from_level_one_on() {
 		Play.Open("game");
 		level.r = 1;
+		while (Play.Objects("enemy61(Clone)").Length == 0 && Time.time < 100) Application.Step();
 		Play.Wait(1);
 		Assert.Equal(-5 + 2 * 1f, Assert.Single(Play.Objects("enemy61(Clone)")).transform.position.x, 0);
 		Assert.Single(Play.Objects("enemy62(Clone)"));
@@ -181,9 +182,8 @@ public class GameTests {
 		Assert.Equal(50, update_score.score);
 		Assert.Empty(Play.Objects("enemy41(Clone)"));
 		Assert.NotEmpty(Play.Objects("explosion(Clone)"));
-		level.r = 1;
+		var tough = Play.Place(Play.The<create_enemy4>().enemy41_left, default).transform;
 		Play.Wait(0.5);
-		var tough = GameObject.Find("enemy61(Clone)").transform;
 		for (int hit = 1; hit <= 4; hit++) {
 			Assert.Equal(50, update_score.score);
 			Play.Place(bullet, tough.position);
