@@ -96,9 +96,9 @@ public class big_ship_movement : MonoBehaviour {
 				else if ( timer2 < 6.1f ) fire_bullets2();
 				else if ( timer2 < 9 ) right_movement();
 				else if ( timer2 < 9.1f ) fire_bullets2();
-				else if ( timer2 < 11.9f ) right_to_center_movement();
-				else if (timer2 < 11.98f ) fire_bullets2();
-				else if ( timer2 < 12 ) timer2 = 0;
+				else if ( timer2 < 11.8f ) right_to_center_movement();
+				else if (timer2 < 11.88f ) fire_bullets2();
+				else if ( timer2 < 11.9f ) timer2 = 0;
 			}
 		}
 
