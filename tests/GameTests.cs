@@ -26,6 +26,13 @@ public class GameTests {
 		}
 	}
 
+	// Bullets laid on a boss at once, then two steps.
+	static void Strike(Transform boss, int bullets) {
+		var bullet = Play.The<fire_bullet>().bullet;
+		for (int hit = 0; hit < bullets; hit++) Play.Place(bullet, boss.position);
+		Play.Wait(0.04);
+	}
+
 	// The objects that come out over the next seconds, gone again or not.
 	static List<GameObject> Released(double seconds) {
 		var seen = new List<GameObject>(Play.Objects());
@@ -224,9 +231,7 @@ public class GameTests {
 		Play.Wait(1.1);
 		Assert.True(boss.position.x > 1);
 		Assert.NotEmpty(Play.Objects("enemy_bullet(Clone)"));
-		var bullet = Play.The<fire_bullet>().bullet;
-		for (int hit = 0; hit < 22; hit++) Play.Place(bullet, boss.position);
-		Play.Wait(0.04);
+		Strike(boss, 22);
 		Assert.Equal(6150, update_score.score);
 		Assert.Equal(1, level.r);
 		Assert.Empty(Play.Objects("big_boss1(Clone)"));
@@ -240,16 +245,13 @@ public class GameTests {
 		Reach(4950, 5050);
 		var boss = Assert.Single(Play.Objects("big_boss2(Clone)")).transform;
 		Assert.Null(GameObject.Find("enemy_creator"));
-		var bullet = Play.The<fire_bullet>().bullet;
-		for (int hit = 0; hit < 42; hit++) Play.Place(bullet, boss.position);
-		Play.Wait(0.04);
+		Strike(boss, 42);
 		Assert.Equal(2, level.r);
 		Reach(9950, 10050);
 		Assert.Empty(Play.Objects("big_boss3(Clone)"));
 		Reach(19950, 20050);
 		boss = Assert.Single(Play.Objects("big_boss3(Clone)")).transform;
-		for (int hit = 0; hit < 82; hit++) Play.Place(bullet, boss.position);
-		Play.Wait(0.04);
+		Strike(boss, 82);
 		Assert.Equal(3, level.r);
 	}
 
