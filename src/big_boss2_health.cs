@@ -14,7 +14,7 @@ public class big_boss2_health : MonoBehaviour {
 	}
 
 	public void Update () {
-		print (level.r + "from big boss");
+		print (level.number + "from big boss");
 	}
 
 	public void OnTriggerEnter (Collider other) {
@@ -37,7 +37,7 @@ public class big_boss2_health : MonoBehaviour {
 			big_boss_creator.big_boss_exists = false;
 			// Advancing the level and clearing the boss flag must both happen before Destroy
 			// removes this object.
-			level.r += 1;
+			level.number += 1;
 			Destroy(gameObject);
 		}
 	}

@@ -34,7 +34,7 @@ public class big_boss3_health : MonoBehaviour {
 		// and clears big_boss_exists, so later contacts in the same step raise no level.
 		if ( life <= 0 && big_boss_creator.big_boss_exists ) {
 
-			level.r += 1;
+			level.number += 1;
 			big_boss_creator.big_boss_exists = false;
 
 			Destroy(gameObject);

@@ -32,20 +32,20 @@ public class big_boss_creator : MonoBehaviour {
 		   update_score.score%score_gap < 500 &&
 		   big_boss_once)
 		{
-			print(level.r);
+			print(level.number);
 			
 			//different boss for different levels
-			if(level.r%3 == 0)
+			if(level.number%3 == 0)
 			{
 				GameObject clone =  (GameObject)Instantiate(big_boss1, transform.position, transform.rotation);
 				clone.transform.eulerAngles = new Vector3(0, 270, 90);
 			}
-			else if(level.r%3 == 1)
+			else if(level.number%3 == 1)
 			{
 				GameObject clone =  (GameObject)Instantiate(big_boss2, transform.position, transform.rotation);
 				clone.transform.eulerAngles = new Vector3(0, 180, 90);
 			}
-			else if (level.r%3 == 2)
+			else if (level.number%3 == 2)
 			{
 				GameObject clone =  (GameObject)Instantiate(big_boss3, transform.position, transform.rotation);
 				clone.transform.eulerAngles = new Vector3(90, 0, 0);
@@ -56,9 +56,9 @@ public class big_boss_creator : MonoBehaviour {
 			
 			enemy_creator.SetActive(false);
 			
-			// With level.r at 0 the gap grows from 5000 to 15000; each later boss makes the next
+			// With level.number at 0 the gap grows from 5000 to 15000; each later boss makes the next
 			// gap longer.
-			score_gap = score_gap + (level.r + 2) * 5000;
+			score_gap = score_gap + (level.number + 2) * 5000;
 		}
 		else if(update_score.score%score_gap > score_gap-1000)
 		{

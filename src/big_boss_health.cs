@@ -8,8 +8,8 @@ public class big_boss_health : MonoBehaviour {
 	
 	// Use this for initialization
 	public virtual void Start () {
-		// Hit points grow with level.r: 20 at r = 0, 40 at r = 1.
-		life = (level.r + 1) * 20;
+		// Hit points grow with level.number: 20 at level 0, 40 at level 1.
+		life = (level.number + 1) * 20;
 	}
 	
 	// Update is called once per frame
@@ -38,9 +38,9 @@ public class big_boss_health : MonoBehaviour {
 		if(life <= 0 && big_boss_creator.big_boss_exists)
 		{
 			big_boss_creator.big_boss_exists = false;
-			// Raising level.r changes the next boss type and its hit points, and lets enemy
+			// Raising level.number changes the next boss type and its hit points, and lets enemy
 			// spawning resume.
-			level.r++;
+			level.number++;
 			Destroy(gameObject);
 		}
 	}

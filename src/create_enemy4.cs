@@ -17,16 +17,16 @@ public class create_enemy4 : MonoBehaviour
 	public virtual void Start()
 	{
 		// Gap shrinks by half a second per level: level 4 gives 10 - 2 = 8 seconds.
-		gap = 10f - 0.5f * level.r;
+		gap = 10f - 0.5f * level.number;
 		timer = 0f;
 		timer_once = true;
 	}
 	public virtual void Update()
 	{
-		if (level.r >= 1f)
+		if (level.number >= 1f)
 		{
 			timer += Time.deltaTime;
-			gap = 10f - 0.5f * level.r;
+			gap = 10f - 0.5f * level.number;
 			// One roll in the first second of each period; timer_once stops repeats within that
 			// second.
 			if (timer % gap > 0f && timer % gap < 1f && timer_once)

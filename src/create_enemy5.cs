@@ -24,7 +24,7 @@ public class create_enemy5 : MonoBehaviour
 	{
 		timer += Time.deltaTime;
 		// Integer cast: level 0 gives gap 2 and later levels 1; it never drops below 1.
-		gap = Mathf.Max(1, (int)(2f - 0.1f * level.r));
+		gap = Mathf.Max(1, (int)(2f - 0.1f * level.number));
 		if (timer % gap > 0f && timer % gap < 0.5f && timer_once)
 		{
 			// Integer Range excludes the upper bound, so any index 0 to Length-1 is picked.

@@ -5,10 +5,10 @@ using UnityEngine;
 /// </summary>
 public class level : MonoBehaviour {
 	
-	public static int r;
+	public static int number;
 	
 	// Each new game starts at level 0.
 	public virtual void Start () {
-		r = 0;
+		number = 0;
 	}
 }

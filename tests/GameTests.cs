@@ -152,7 +152,7 @@ public class GameTests {
 	[Fact]
 	public void Side_pairs_come_from_level_one_on() {
 		Play.Open("game");
-		level.r = 1;
+		level.number = 1;
 		while (Play.Objects("enemy61(Clone)").Length == 0 && Time.time < 100) Application.Step();
 		Play.Wait(1);
 		Assert.Equal(-5 + 2 * 1f, Assert.Single(Play.Objects("enemy61(Clone)")).transform.position.x, 0);
@@ -173,7 +173,7 @@ public class GameTests {
 		var waves = Play.The<create_enemies>();
 		waves.enabled = false;
 		Play.The<create_enemy5>().enemy5 = new[] { waves.enemy3, waves.enemy32 };
-		level.r = 11;
+		level.number = 11;
 		var released = Released(24);
 		Assert.Contains(released, o => o.name == "enemy3(Clone)");
 		Assert.Contains(released, o => o.name == "enemy32(Clone)");
@@ -233,7 +233,7 @@ public class GameTests {
 		Assert.NotEmpty(Play.Objects("enemy_bullet(Clone)"));
 		Strike(boss, 22);
 		Assert.Equal(6150, update_score.score);
-		Assert.Equal(1, level.r);
+		Assert.Equal(1, level.number);
 		Assert.Empty(Play.Objects("big_boss1(Clone)"));
 		Assert.NotNull(GameObject.Find("enemy_creator"));
 	}
@@ -241,18 +241,18 @@ public class GameTests {
 	[Fact]
 	public void The_boss_is_chosen_by_level_stops_the_waves_and_each_one_lengthens_the_score_gap() {
 		Play.Open("game");
-		level.r = 1;
+		level.number = 1;
 		Reach(4950, 5050);
 		var boss = Assert.Single(Play.Objects("big_boss2(Clone)")).transform;
 		Assert.Null(GameObject.Find("enemy_creator"));
 		Strike(boss, 42);
-		Assert.Equal(2, level.r);
+		Assert.Equal(2, level.number);
 		Reach(9950, 10050);
 		Assert.Empty(Play.Objects("big_boss3(Clone)"));
 		Reach(19950, 20050);
 		boss = Assert.Single(Play.Objects("big_boss3(Clone)")).transform;
 		Strike(boss, 82);
-		Assert.Equal(3, level.r);
+		Assert.Equal(3, level.number);
 	}
 
 	[Fact]
