@@ -36,9 +36,9 @@ public class big_ship_movement : MonoBehaviour {
 			// in that window resets it.
 			if ( timer < 11.9f ) {
 				if ( right_flag ) 
-					movement1();
+					right_first_movement();
 				else
-					movement2();
+					left_first_movement();
 			}
 			else if ( timer < 12.5f ) {
 				
@@ -52,52 +52,52 @@ public class big_ship_movement : MonoBehaviour {
 
 	}
 
-	public void movement1() {
+	public void right_first_movement() {
 
 		timer1 += Time.deltaTime;
 
 		// start_flag keeps the descent to the first round; on later rounds the first three seconds
 		// only allow the 1.45 to 1.5 volley.
 		if ( timer1 < 3 && start_flag ) start_movement();
-		else if ( timer1 < 1.5f && timer1 > 1.45f ) fire_bullets();
+		else if ( timer1 < 1.5f && timer1 > 1.45f ) fire_one_bullet();
 
 		else if ( timer1 >= 3 ) {
 
 				// Every physics step inside these 0.1 second windows fires, so one window may
 				// spawn several volleys.
 				if ( timer1 < 3.1f ) {
-					fire_bullets();
+					fire_one_bullet();
 					start_flag = false;
 				}
 				else if ( timer1 < 6 ) right_movement();
-				else if ( timer1 < 6.1f ) fire_bullets2();
+				else if ( timer1 < 6.1f ) fire_bullet_pair();
 				else if ( timer1 < 9 ) left_movement();
-				else if ( timer1 < 9.1f ) fire_bullets2();
+				else if ( timer1 < 9.1f ) fire_bullet_pair();
 				else if ( timer1 < 11.8f ) left_to_center_movement();
-				else if (timer1 < 11.88f ) fire_bullets2();
+				else if (timer1 < 11.88f ) fire_bullet_pair();
 				else if ( timer1 < 11.9f ) timer1 = 0;
 			}
 	}
 
-		public void movement2() {
+		public void left_first_movement() {
 
 			timer2 += Time.deltaTime;
 			
 			if ( timer2 < 3 && start_flag ) start_movement();
-			else if ( timer2 < 1.5f && timer2 > 1.45f ) fire_bullets();
+			else if ( timer2 < 1.5f && timer2 > 1.45f ) fire_one_bullet();
 			
 			else if ( timer2 >= 3 ) {
 				
 				if ( timer2 < 3.1f ) {
-					fire_bullets();
+					fire_one_bullet();
 					start_flag = false;
 				}
 				else if ( timer2 < 6 ) left_movement();
-				else if ( timer2 < 6.1f ) fire_bullets2();
+				else if ( timer2 < 6.1f ) fire_bullet_pair();
 				else if ( timer2 < 9 ) right_movement();
-				else if ( timer2 < 9.1f ) fire_bullets2();
+				else if ( timer2 < 9.1f ) fire_bullet_pair();
 				else if ( timer2 < 11.8f ) right_to_center_movement();
-				else if (timer2 < 11.88f ) fire_bullets2();
+				else if (timer2 < 11.88f ) fire_bullet_pair();
 				else if ( timer2 < 11.9f ) timer2 = 0;
 			}
 		}
@@ -147,14 +147,14 @@ public class big_ship_movement : MonoBehaviour {
 
 	}
 
-	public void fire_bullets () {
+	public void fire_one_bullet () {
 
 		// Single shot two units below the ship's position.
 		GameObject projectile = (GameObject) Instantiate(bullet, transform.position + new Vector3(0, -2, 0), transform.rotation);
 
 	}
 
-	public void fire_bullets2 () {
+	public void fire_bullet_pair () {
 		
 		// Paired shots half a unit either side, one unit below.
 		GameObject projectile = (GameObject) Instantiate(bullet, transform.position + new Vector3(.5f, -1, 0), transform.rotation);

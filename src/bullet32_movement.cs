@@ -12,12 +12,11 @@ public class bullet32_movement : MonoBehaviour {
 
 	public void Update () {
 
-		// The variable holds a position, not a rotation.
-		float newRotation =  transform.position.y + 20 * Time.deltaTime;
-		transform.position = new Vector3(transform.position.x, newRotation, transform.position.z);
+		float newCoordinate =  transform.position.y + 20 * Time.deltaTime;
+		transform.position = new Vector3(transform.position.x, newCoordinate, transform.position.z);
 		
-		newRotation =  transform.position.x + 5 * Time.deltaTime;
-		transform.position = new Vector3(newRotation, transform.position.y, transform.position.z);
+		newCoordinate =  transform.position.x + 5 * Time.deltaTime;
+		transform.position = new Vector3(newCoordinate, transform.position.y, transform.position.z);
 
 		if ( transform.position.y > 7 ) Destroy(gameObject);
 	}

@@ -16,16 +16,16 @@ public class life_movement : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		float new_y;
-		float new_z_angle;
+		float new_y_angle;
 		// Falls 5 units per second while spinning 200 degrees per second; this script never
 		// destroys the object.
 		new_y=transform.position.y - 5* Time.deltaTime;
 		Vector3 position=transform.position;
 		position.y = new_y;
 		transform.position=position;
-		new_z_angle=transform.eulerAngles.y + 2 * 100 * Time.deltaTime;
+		new_y_angle=transform.eulerAngles.y + 2 * 100 * Time.deltaTime;
 		Vector3 angles=transform.eulerAngles;
-		angles.y=new_z_angle;
+		angles.y=new_y_angle;
 		transform.eulerAngles=angles;
 	}
 }

@@ -36,11 +36,11 @@ public class splashScreen : MonoBehaviour {
    }
 
    public virtual void draw() {
-      StartCoroutine(this.draw1());
+      StartCoroutine(this.next_screen());
    }
 
    // Handle the splash
-   public virtual IEnumerator draw1() {
+   public virtual IEnumerator next_screen() {
       yield return new WaitForSeconds(0.5f);
       // check stops at 5, and reaching 5 loads scene index 1 half a second later.
       if (this.check < 5) this.check++;
