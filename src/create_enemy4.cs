@@ -33,8 +33,8 @@ public class create_enemy4 : MonoBehaviour
 			{
 				if (UnityEngine.Random.value < 0.75f)
 				{
-					GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(enemy41_left, base.transform.position, base.transform.rotation);
-					GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(enemy42_right, base.transform.position, base.transform.rotation);
+					UnityEngine.Object.Instantiate(enemy41_left, base.transform.position, base.transform.rotation);
+					UnityEngine.Object.Instantiate(enemy42_right, base.transform.position, base.transform.rotation);
 				}
 				timer_once = false;
 			}

@@ -28,8 +28,8 @@ public class create_enemy5 : MonoBehaviour
 		if (timer % gap > 0f && timer % gap < 0.5f && timer_once)
 		{
 			// Integer Range excludes the upper bound, so any index 0 to Length-1 is picked.
-			index = (int)Mathf.Round(UnityEngine.Random.Range(0, enemy5.Length));
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(enemy5[index], base.transform.position, base.transform.rotation);
+			index = UnityEngine.Random.Range(0, enemy5.Length);
+			UnityEngine.Object.Instantiate(enemy5[index], base.transform.position, base.transform.rotation);
 			timer_once = false;
 		}
 		else

@@ -26,8 +26,7 @@ public class enemy5_movement : MonoBehaviour
 	public virtual void Update()
 	{
 		Vector3 position = base.transform.position;
-		// Fall speed is the literal 4, not vy.
-		position.y = base.transform.position.y - 4f * Time.deltaTime;
+		position.y = base.transform.position.y - vy * Time.deltaTime;
 		base.transform.position = position;
 		position = base.transform.position;
 		position.x = base.transform.position.x + vx * Time.deltaTime;
@@ -43,7 +42,7 @@ public class enemy5_movement : MonoBehaviour
 		// A bullet is consumed with the enemy; a laser stays and can hit others. Both award 50.
 		if (other.tag == "bullet" || other.name == "bullet(Clone)")
 		{
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Destroy(base.gameObject);
 			UnityEngine.Object.Destroy(other.gameObject);
 			update_score.score += 50;
@@ -52,7 +51,7 @@ public class enemy5_movement : MonoBehaviour
 		{
 			if (other.tag == "laser")
 			{
-				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Destroy(base.gameObject);
 				update_score.score += 50;
 			}

@@ -56,7 +56,7 @@ public class enemy_movement3 : MonoBehaviour
 		// enemies.
 		if (other.tag == "bullet" || other.name == "bullet(Clone)")
 		{
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Destroy(base.gameObject);
 			UnityEngine.Object.Destroy(other.gameObject);
 			update_score.score += 50;
@@ -65,7 +65,7 @@ public class enemy_movement3 : MonoBehaviour
 		{
 			if (other.tag == "laser")
 			{
-				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Destroy(base.gameObject);
 				update_score.score += 50;
 			}

@@ -51,7 +51,7 @@ public class enemy_movement32 : MonoBehaviour
 		// Bullets are used up on the hit; a laser that hits survives to strike again.
 		if (other.tag == "bullet" || other.name == "bullet(Clone)")
 		{
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Destroy(base.gameObject);
 			UnityEngine.Object.Destroy(other.gameObject);
 			update_score.score += 50;
@@ -60,7 +60,7 @@ public class enemy_movement32 : MonoBehaviour
 		{
 			if (other.tag == "laser")
 			{
-				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Destroy(base.gameObject);
 				update_score.score += 50;
 			}

@@ -39,9 +39,9 @@ public class enemy_movement41 : MonoBehaviour
 			{
 				if (one_time_flag && one_second_timer > 0.5f)
 				{
-					GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(bullet, base.transform.position + new Vector3(0f, - 1f, 0f), base.transform.rotation);
+					GameObject projectile = (GameObject)UnityEngine.Object.Instantiate(bullet, base.transform.position + new Vector3(0f, - 1f, 0f), base.transform.rotation);
 					// Bullet faces downward whatever the enemy's own rotation.
-					gameObject.transform.eulerAngles = new Vector3(0f, 180f, 0f);
+					projectile.transform.eulerAngles = new Vector3(0f, 180f, 0f);
 					one_time_flag = false;
 				}
 			}
@@ -88,7 +88,7 @@ public class enemy_movement41 : MonoBehaviour
 		// Only bullets hit this enemy; lasers pass through.
 		if (other.tag == "bullet" || other.name == "bullet(Clone)")
 		{
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Destroy(base.gameObject);
 			UnityEngine.Object.Destroy(other.gameObject);
 			update_score.score += 50;

@@ -40,8 +40,8 @@ public class enemy_movement42 : MonoBehaviour
 			{
 				if (one_time_flag && one_second_timer > 0.5f)
 				{
-					GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(bullet, base.transform.position + new Vector3(0f, - 1f, 0f), base.transform.rotation);
-					gameObject.transform.eulerAngles = new Vector3(0f, 180f, 0f);
+					GameObject projectile = (GameObject)UnityEngine.Object.Instantiate(bullet, base.transform.position + new Vector3(0f, - 1f, 0f), base.transform.rotation);
+					projectile.transform.eulerAngles = new Vector3(0f, 180f, 0f);
 					one_time_flag = false;
 				}
 			}
@@ -86,7 +86,7 @@ public class enemy_movement42 : MonoBehaviour
 		// Lasers are ignored; only bullets score 50.
 		if (other.tag == "bullet" || other.name == "bullet(Clone)")
 		{
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Destroy(base.gameObject);
 			UnityEngine.Object.Destroy(other.gameObject);
 			update_score.score += 50;

@@ -37,7 +37,7 @@ public class enemy_movement61 : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		GameObject gameObject;
+		GameObject projectile;
 		if (one_second_timer_flag)
 		{
 			one_second_timer += Time.deltaTime;
@@ -45,8 +45,8 @@ public class enemy_movement61 : MonoBehaviour
 			{
 				if (one_time_flag && one_second_timer > 0.5f)
 				{
-					gameObject = (GameObject)UnityEngine.Object.Instantiate(bullet, base.transform.position + new Vector3(0f, - 1f, 0f), base.transform.rotation);
-					gameObject.transform.eulerAngles = new Vector3(0f, 180f, 0f);
+					projectile = (GameObject)UnityEngine.Object.Instantiate(bullet, base.transform.position + new Vector3(0f, - 1f, 0f), base.transform.rotation);
+					projectile.transform.eulerAngles = new Vector3(0f, 180f, 0f);
 					one_time_flag = false;
 				}
 			}
@@ -103,11 +103,10 @@ public class enemy_movement61 : MonoBehaviour
 	}
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		GameObject gameObject;
 		// A bullet explodes on the enemy and is consumed, but the enemy only loses one life.
 		if (other.tag == "bullet" || other.name == "bullet(Clone)")
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Destroy(other.gameObject);
 			life--;
 		}
@@ -117,7 +116,7 @@ public class enemy_movement61 : MonoBehaviour
 			// awarded unless life was already 1.
 			if (other.tag == "laser")
 			{
-				gameObject = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Destroy(base.gameObject);
 				life--;
 			}

@@ -36,7 +36,7 @@ public class enemy_movement62 : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		GameObject gameObject;
+		GameObject projectile;
 		if (one_second_timer_flag)
 		{
 			one_second_timer += Time.deltaTime;
@@ -44,8 +44,8 @@ public class enemy_movement62 : MonoBehaviour
 			{
 				if (one_time_flag && one_second_timer > 0.5f)
 				{
-					gameObject = (GameObject)UnityEngine.Object.Instantiate(bullet, base.transform.position + new Vector3(0f, - 1f, 0f), base.transform.rotation);
-					gameObject.transform.eulerAngles = new Vector3(0f, 180f, 0f);
+					projectile = (GameObject)UnityEngine.Object.Instantiate(bullet, base.transform.position + new Vector3(0f, - 1f, 0f), base.transform.rotation);
+					projectile.transform.eulerAngles = new Vector3(0f, 180f, 0f);
 					one_time_flag = false;
 				}
 			}
@@ -101,11 +101,10 @@ public class enemy_movement62 : MonoBehaviour
 	}
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		GameObject gameObject;
 		// Each bullet costs one life and is consumed.
 		if (other.tag == "bullet" || other.name == "bullet(Clone)")
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Destroy(other.gameObject);
 			life--;
 		}
@@ -114,7 +113,7 @@ public class enemy_movement62 : MonoBehaviour
 			// A laser destroys the enemy immediately; the 300 points need life to reach zero.
 			if (other.tag == "laser")
 			{
-				gameObject = (GameObject)UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Instantiate(explosion, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Destroy(base.gameObject);
 				life--;
 			}

@@ -31,7 +31,6 @@ namespace UnityEngine {
 	}
 
 	public static class Mathf {
-		public static float Round(float f) => (float)System.Math.Round(f);
 		public static int Max(int a, int b) => System.Math.Max(a, b);
 	}
 
