@@ -21,7 +21,7 @@ public class big_boss2_health : MonoBehaviour {
 		
 		if (other.tag == "bullet" || other.tag == "laser" ) {
 			
-			GameObject ins_expl = (GameObject) Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
 			
 			// Only bullets are destroyed on contact; lasers pass through and may hit again.
 			if (other.tag == "bullet") Destroy(other.gameObject);

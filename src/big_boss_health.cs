@@ -21,7 +21,7 @@ public class big_boss_health : MonoBehaviour {
 		if(other.tag == "bullet" || other.tag == "laser")
 		{
 			//counts down by 1 on hit
-			GameObject clone =  (GameObject)Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
 			
 			// A laser stays alive, so one beam can hit again each time it re-enters the boss
 			// trigger.

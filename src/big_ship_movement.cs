@@ -150,15 +150,15 @@ public class big_ship_movement : MonoBehaviour {
 	public void fire_one_bullet () {
 
 		// Single shot two units below the ship's position.
-		GameObject projectile = (GameObject) Instantiate(bullet, transform.position + new Vector3(0, -2, 0), transform.rotation);
+		Instantiate(bullet, transform.position + new Vector3(0, -2, 0), transform.rotation);
 
 	}
 
 	public void fire_bullet_pair () {
 		
 		// Paired shots half a unit either side, one unit below.
-		GameObject projectile = (GameObject) Instantiate(bullet, transform.position + new Vector3(.5f, -1, 0), transform.rotation);
-		projectile = (GameObject) Instantiate(bullet, transform.position + new Vector3(-.5f, -1, 0), transform.rotation);
+		Instantiate(bullet, transform.position + new Vector3(.5f, -1, 0), transform.rotation);
+		Instantiate(bullet, transform.position + new Vector3(-.5f, -1, 0), transform.rotation);
 
 	}
 

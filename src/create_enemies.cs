@@ -130,10 +130,8 @@ public class create_enemies : MonoBehaviour {
 	{
 		if(create_enemy1_once)
 		{
-			GameObject copy;
-			copy=Instantiate(enemy41,transform.position,transform.rotation)as GameObject;
-			GameObject copy1;
-			copy1=Instantiate(enemy42,transform.position,transform.rotation)as GameObject;
+			Instantiate(enemy41,transform.position,transform.rotation);
+			Instantiate(enemy42,transform.position,transform.rotation);
 		}
 		
 		create_enemy1_once=false;
@@ -167,8 +165,7 @@ public class create_enemies : MonoBehaviour {
 		// quarter of each half empty.
 		if((timer3%0.5>0)&&(timer3%0.5<0.25)&&creating_gap_flag)
 		{
-			GameObject copy;
-			copy=Instantiate(enemy3,transform.position,transform.rotation)as GameObject;
+			Instantiate(enemy3,transform.position,transform.rotation);
 			creating_gap_flag=false;
 		}
 		else if(timer3%0.5>0.25)
@@ -185,8 +182,7 @@ public class create_enemies : MonoBehaviour {
 		timer3+=Time.deltaTime;
 		if((timer3%0.5>0)&&(timer3%0.5<0.25)&&creating_gap_flag)
 		{
-			GameObject copy;
-			copy=Instantiate(enemy32,transform.position,transform.rotation)as GameObject;
+			Instantiate(enemy32,transform.position,transform.rotation);
 			creating_gap_flag=false;
 		}
 		else if(timer3%0.5>0.25)

@@ -59,7 +59,7 @@ public class fire_bullets_continuously : MonoBehaviour {
 				// Level 0 fires every 0.5 s; every higher level waits 0.7 s between volleys.
 				if(zero_timer >= 0.5f)
 				{
-					GameObject clone =  (GameObject)Instantiate(bullet, transform.position+new Vector3(0,1,0), transform.rotation);
+					Instantiate(bullet, transform.position+new Vector3(0,1,0), transform.rotation);
 					
 					// Reset to 0 rather than reduced by 0.5, so the time past the threshold is
 					// dropped and the real rate runs a little under two shots a second.
@@ -73,8 +73,8 @@ public class fire_bullets_continuously : MonoBehaviour {
 				
 				if(one_timer >= 0.7f)
 				{
-					GameObject clone =  (GameObject)Instantiate(bullet, transform.position+new Vector3(-0.5f,0,0), transform.rotation);
-					 clone =  (GameObject)Instantiate(bullet, transform.position+new Vector3(0.5f,0,0), transform.rotation);
+					Instantiate(bullet, transform.position+new Vector3(-0.5f,0,0), transform.rotation);
+					Instantiate(bullet, transform.position+new Vector3(0.5f,0,0), transform.rotation);
 					
 					one_timer = 0;
 					
@@ -86,9 +86,9 @@ public class fire_bullets_continuously : MonoBehaviour {
 				
 				if(two_timer >= 0.7f)
 				{
-					GameObject clone =  (GameObject)Instantiate(bullet, transform.position+new Vector3(-0.5f,0,0), transform.rotation);
-					 clone =  (GameObject)Instantiate(bullet, transform.position+new Vector3(0.5f,0,0), transform.rotation);
-					 clone =  (GameObject)Instantiate(bullet, transform.position+new Vector3(0,1,0), transform.rotation);
+					Instantiate(bullet, transform.position+new Vector3(-0.5f,0,0), transform.rotation);
+					Instantiate(bullet, transform.position+new Vector3(0.5f,0,0), transform.rotation);
+					Instantiate(bullet, transform.position+new Vector3(0,1,0), transform.rotation);
 					two_timer = 0;
 					
 				}
@@ -99,13 +99,13 @@ public class fire_bullets_continuously : MonoBehaviour {
 				
 				if(three_timer >= 0.7f)
 				{
-					GameObject clone =  (GameObject)Instantiate(bullet, transform.position+new Vector3(-0.5f,0.5f,0), transform.rotation);
-					 clone =  (GameObject)Instantiate(bullet, transform.position+new Vector3(0.5f,0.5f,0), transform.rotation);
+					Instantiate(bullet, transform.position+new Vector3(-0.5f,0.5f,0), transform.rotation);
+					Instantiate(bullet, transform.position+new Vector3(0.5f,0.5f,0), transform.rotation);
 					 
 					 // The two inner bullets use their own prefabs, bullet31 and bullet32, on top
 					 // of the two plain side bullets.
-					 GameObject clone2 =  (GameObject)Instantiate(bullet31, transform.position+new Vector3(-0.1f,0.5f,0), transform.rotation);
-					 GameObject clone3 =  (GameObject)Instantiate(bullet32, transform.position+new Vector3(0.1f,0.5f,0), transform.rotation);
+					Instantiate(bullet31, transform.position+new Vector3(-0.1f,0.5f,0), transform.rotation);
+					Instantiate(bullet32, transform.position+new Vector3(0.1f,0.5f,0), transform.rotation);
 					three_timer = 0;
 					
 				}
@@ -117,8 +117,8 @@ public class fire_bullets_continuously : MonoBehaviour {
 				
 				if(four_timer >= 0.7f) 
 				{
-					GameObject clone =  (GameObject)Instantiate(bullet41, transform.position+new Vector3(-0.1f,0.5f,0), transform.rotation);
-					 GameObject clone2 =  (GameObject)Instantiate(bullet42, transform.position+new Vector3(0.1f,0.5f,0), transform.rotation);
+					Instantiate(bullet41, transform.position+new Vector3(-0.1f,0.5f,0), transform.rotation);
+					Instantiate(bullet42, transform.position+new Vector3(0.1f,0.5f,0), transform.rotation);
 					
 					four_timer = 0;
 				}
@@ -129,7 +129,7 @@ public class fire_bullets_continuously : MonoBehaviour {
 				{
 					// Spawned 5.5 units above the craft, so a laser object sits well ahead of the
 					// ship.
-					GameObject clone3 =  (GameObject)Instantiate(laser, transform.position+new Vector3(0,5.5f,0), transform.rotation);
+					Instantiate(laser, transform.position+new Vector3(0,5.5f,0), transform.rotation);
 					four_timer2 = 0;
 				}
 				
@@ -141,16 +141,16 @@ public class fire_bullets_continuously : MonoBehaviour {
 				
 				if(five_timer >= 0.7f)
 				{
-					GameObject clone =  (GameObject)Instantiate(bullet, transform.position+new Vector3(-0.5f,0,0), transform.rotation);
-					 clone =  (GameObject)Instantiate(bullet, transform.position+new Vector3(0.5f,0,0), transform.rotation);
+					Instantiate(bullet, transform.position+new Vector3(-0.5f,0,0), transform.rotation);
+					Instantiate(bullet, transform.position+new Vector3(0.5f,0,0), transform.rotation);
 					five_timer = 0;
 				}
 				
 				// This test is strictly greater than 2, while level 4 uses greater-or-equal.
 				if(five_timer2 >2)
 				{
-					GameObject clone3 =  (GameObject)Instantiate(laser51, transform.position+new Vector3(-1.3f,5.4f,0), transform.rotation);
-					GameObject clone2 =  (GameObject)Instantiate(laser52, transform.position+new Vector3(1.3f,5.4f,0), transform.rotation);
+					Instantiate(laser51, transform.position+new Vector3(-1.3f,5.4f,0), transform.rotation);
+					Instantiate(laser52, transform.position+new Vector3(1.3f,5.4f,0), transform.rotation);
 					five_timer2 = 0;
 				}
 				

@@ -13,7 +13,6 @@ public class life_creator : MonoBehaviour {
 		timer+=Time.deltaTime;
 		timer2+=Time.deltaTime;
 		GameObject copy;
-		GameObject copy3;
 		int rand;
 		// Like the power-up creator: a life about every 30 seconds at integer x from -3 to 2.
 		if(timer%30>29)
@@ -29,7 +28,7 @@ public class life_creator : MonoBehaviour {
 		// A whole life spawns about every 60 seconds at the creator's own position.
 		if(timer2%60>59)
 		{
-			copy3=Instantiate(whole_life,transform.position,transform.rotation)as GameObject;
+			Instantiate(whole_life,transform.position,transform.rotation);
 	        timer2=0;
 		}
 	}

@@ -24,6 +24,6 @@ public class player_creator : MonoBehaviour {
 		life--;
 		
 		// Same spot that probe_movement uses when respawning after a lost heart.
-		GameObject clone =  (GameObject)Instantiate(player, new Vector3(0,-2.25f,0), transform.rotation);
+		Instantiate(player, new Vector3(0,-2.25f,0), transform.rotation);
 	}
 }

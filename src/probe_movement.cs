@@ -183,7 +183,7 @@ public class probe_movement : MonoBehaviour {
 		if(other.name == "life(Clone)")
 		{
 			audio.Play();
-			GameObject clone =  (GameObject)Instantiate(fireworks, transform.position, transform.rotation);
+			Instantiate(fireworks, transform.position, transform.rotation);
 			Destroy(other.gameObject);//destroy pickup
 			
 			health = health + 1;
@@ -217,7 +217,7 @@ public class probe_movement : MonoBehaviour {
 		else if(other.name == "whole_life(Clone)") //to recover hearts
 		{
 			audio.Play();
-			GameObject clone =  (GameObject)Instantiate(fireworks, transform.position, transform.rotation);
+			Instantiate(fireworks, transform.position, transform.rotation);
 			Destroy(other.gameObject);//destroy pickup
 			
 			// Hearts are capped at 4; a pickup at 4 is still used up and plays its effect.
@@ -270,7 +270,7 @@ public class probe_movement : MonoBehaviour {
 		else if(other.name == "Bullet_power_up(Clone)") //to increase number of bullets
 		{
 			audio.Play();
-			GameObject clone =  (GameObject)Instantiate(fireworks, transform.position, transform.rotation);
+			Instantiate(fireworks, transform.position, transform.rotation);
 			Destroy(other.gameObject);//destroy pickup
 			
 			if(fire_bullets_continuously.bullet_powerup < 5)
@@ -284,7 +284,7 @@ public class probe_movement : MonoBehaviour {
 		// While blinking the craft can't be hurt, and the enemy or bullet is not destroyed either.
 		if(!blink)
 		{
-			GameObject clone =  (GameObject)Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
 			Destroy(other.gameObject);//destroy enemy
 			
 			blink = true;
@@ -410,9 +410,9 @@ public class probe_movement : MonoBehaviour {
 		// Keeps repeated calls from stacking more fire and explosions.
 		if(fire_once)
 		{		
-			GameObject fire_obj =  (GameObject)Instantiate(fire, transform.position, transform.rotation);
+			Instantiate(fire, transform.position, transform.rotation);
 			
-			GameObject explosion_obj =  (GameObject)Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
 			fire_once = false;
 		}
 			
