@@ -18,8 +18,8 @@ public class menu : MonoBehaviour {
 	
 	void Update ()
 	{
-		// -1 keeps the screen awake while the menu runs.
-		Screen.sleepTimeout=-1;
+		// Keeps the screen awake while the menu runs.
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 	}
 	void OnGUI()
 	{

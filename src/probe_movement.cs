@@ -61,7 +61,7 @@ public class probe_movement : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 		//keep screen turned on
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		// Tilt scaled by 3; keys scaled by 2 stand in only when the x tilt reads exactly 0, as on
 		// a machine without an accelerometer.
