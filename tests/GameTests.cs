@@ -52,7 +52,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Job05_arrows_move_the_craft_within_its_bounds() {
+	public void Arrows_move_the_craft_within_its_bounds() {
 		Play.Open("game");
 		Input.SetAxis("Horizontal", 1);
 		Play.Wait(0.1);
@@ -82,7 +82,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Job06_volleys_come_by_themselves_jump_and_touch_fire_and_the_fire_power_up_ends_after_25_s() {
+	public void Volleys_come_by_themselves_jump_and_touch_fire_and_the_fire_power_up_ends_after_25_s() {
 		Play.Open("game");
 		Assert.Empty(Play.Objects("bullet(Clone)"));
 		Play.Press("Jump");
@@ -133,7 +133,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Job07_waves_release_enemies_that_fly_their_patterns_and_fire() {
+	public void Waves_release_enemies_that_fly_their_patterns_and_fire() {
 		Play.Open("game");
 		Assert.Single(Play.Objects("enemy41(Clone)"));
 		Assert.Single(Play.Objects("enemy42(Clone)"));
@@ -180,7 +180,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Job08_a_hit_enemy_explodes_for_50_and_a_tough_one_gives_300_after_four_hits() {
+	public void A_hit_enemy_explodes_for_50_and_a_tough_one_gives_300_after_four_hits() {
 		Play.Open("game");
 		var bullet = Play.The<fire_bullet>().bullet;
 		Play.Wait(0.5);
@@ -221,7 +221,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Job09_a_boss_enters_at_the_score_threshold_fires_and_its_end_raises_the_level_and_restarts_the_waves() {
+	public void A_boss_enters_at_the_score_threshold_fires_and_its_end_raises_the_level_and_restarts_the_waves() {
 		Play.Open("game");
 		Play.Calm();
 		Reach(4950, 5050);
@@ -267,7 +267,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Job10_pickups_fall_and_catching_one_adds_a_heart_or_raises_the_power_up_with_fireworks() {
+	public void Pickups_fall_and_catching_one_adds_a_heart_or_raises_the_power_up_with_fireworks() {
 		Play.Open("game");
 		Play.Calm();
 		Catch(Play.The<life_creator>().whole_life);
@@ -294,7 +294,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Job11_a_hit_costs_health_then_a_heart_with_a_respawn_and_the_power_up_and_blinking_guards_the_craft() {
+	public void A_hit_costs_health_then_a_heart_with_a_respawn_and_the_power_up_and_blinking_guards_the_craft() {
 		Play.Open("game");
 		var waves = Play.Calm();
 		Input.SetAxis("Horizontal", 1);
@@ -344,7 +344,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Job12_losing_the_last_heart_saves_the_score_and_a_better_best_then_opens_the_end_menu() {
+	public void Losing_the_last_heart_saves_the_score_and_a_better_best_then_opens_the_end_menu() {
 		Play.Open("game", "highscore=500");
 		var waves = Play.Calm();
 		update_score.score = 700;
@@ -355,7 +355,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Job13_pause_stops_play_resume_goes_on_and_back_saves_the_scores_and_opens_the_start_menu() {
+	public void Pause_stops_play_resume_goes_on_and_back_saves_the_scores_and_opens_the_start_menu() {
 		Play.Open("game", "highscore=500");
 		Play.Wait(0.5);
 		var enemy = GameObject.Find("enemy41(Clone)").transform;
@@ -391,7 +391,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void Job15_create_player_spends_a_heart_and_places_a_new_player_at_the_respawn_point() {
+	public void Create_player_spends_a_heart_and_places_a_new_player_at_the_respawn_point() {
 		Play.Open("game");
 		Play.The<player_creator>().CreatePlayer();
 		Assert.Equal(2, player_creator.life);

@@ -4,7 +4,7 @@ using Xunit;
 
 public class MenuTests {
 	[Fact]
-	public void Job01_intro_runs_the_splash_screens_then_the_timed_splash_opens_the_start_menu() {
+	public void Intro_runs_the_splash_screens_then_the_timed_splash_opens_the_start_menu() {
 		Play.Open("splash");
 		Assert.True(Play.Drawn("splash0"));
 		Play.Wait(1.8);
@@ -18,7 +18,7 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void Job02_start_menu_stores_zeroes_on_a_first_run_and_play_clears_the_score_and_opens_the_game() {
+	public void Start_menu_stores_zeroes_on_a_first_run_and_play_clears_the_score_and_opens_the_game() {
 		Play.Open("start menu");
 		Assert.True(PlayerPrefs.HasKey("score") && PlayerPrefs.HasKey("highscore"));
 		Assert.Equal(0, PlayerPrefs.GetInt("highscore"));
@@ -43,7 +43,7 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void Job03_credits_scroll_show_and_hide_sized_to_the_screen_and_escape_or_back_return() {
+	public void Credits_scroll_show_and_hide_sized_to_the_screen_and_escape_or_back_return() {
 		Play.Open("credits");
 		Assert.Equal(64, GameObject.Find("CREDITS").guiText.fontSize);
 		Assert.Equal("", Play.Text("CREDITS"));
@@ -60,7 +60,7 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void Job04_planet_and_ship_spin_and_the_cube_moves_within_three_and_shoots_on_jump() {
+	public void Planet_and_ship_spin_and_the_cube_moves_within_three_and_shoots_on_jump() {
 		Play.Open("start menu");
 		Play.Wait(1);
 		Assert.Equal(51, GameObject.Find("planet").transform.eulerAngles.y, 1);
@@ -79,7 +79,7 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void Job14_end_menu_shows_the_last_and_the_best_score_and_back_returns_to_the_start_menu() {
+	public void End_menu_shows_the_last_and_the_best_score_and_back_returns_to_the_start_menu() {
 		Play.Open("end menu", "score=700", "highscore=900");
 		Play.Wait(0.02);
 		Assert.Equal("Score: 700", Play.Text("score"));
