@@ -15,9 +15,9 @@ public class enemy5_movement : MonoBehaviour
 	public virtual void Start()
 	{
 		// Integer Range gives x from -3 to 2; 3 is never chosen.
-		int num = UnityEngine.Random.Range(- 3, 3);
+		int x = UnityEngine.Random.Range(- 3, 3);
 		Vector3 position = base.transform.position;
-		position.x = num;
+		position.x = x;
 		base.transform.position = position;
 		// Drift up to half a unit per second either way.
 		vx = UnityEngine.Random.Range(- 0.5f, 0.5f);

@@ -22,10 +22,10 @@ public class splashScreen : MonoBehaviour {
          GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 4, Screen.height / 2 - Screen.height / 8, Screen.width / 2, Screen.height / 4), this.screens[this.check]);
 
          count++;
-         int btw = count - pcount;
+         int calls_since_switch = count - pcount;
          // Counts OnGUI calls, which happen several times per frame; every tenth starts a
          // half-second delayed switch.
-         if (btw == 10) {
+         if (calls_since_switch == 10) {
             this.draw();
             pcount = count;
             return;
